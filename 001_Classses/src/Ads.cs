@@ -1,0 +1,77 @@
+using UnityEngine;
+using UnityEngine.Purchasing;
+using UnityEngine.UI;
+using Yodo1.MAS;
+
+public class Ads : MonoBehaviour
+{
+	private void Start()
+	{
+	}
+
+	private void InitializeRewardedAds()
+	{
+	}
+
+	private void OnRewardedAdOpenedEvent()
+	{
+	}
+
+
+	private void OnRewardedAdClosedEvent()
+	{
+	}
+
+	private void OnAdReceivedRewardEvent()
+	{
+	}
+	private void OnRewardedAdErorEvent(Yodo1U3dAdError adError)
+	{
+	}
+
+	private void InitializeInterstitialAds()
+	{
+	}
+
+
+	private void OnInterstitialAdOpenedEvent()
+	{
+	}
+
+
+	private void OnInterstitialAdClosedEvent()
+	{
+	}
+
+
+	private void OnInterstitialAdErorEvent(Yodo1U3dAdError adError)
+	{
+	}
+	private void GiveReward()
+	{
+	}
+
+	public bool HaveSkippable()
+	{
+		bool s = false;
+		return s;
+	}
+
+	public void ShowSkippable()
+	{
+	}
+
+	public bool HaveReward()
+	{
+		bool s = false;
+		return s;
+	}
+	public void ShowReward()
+	{
+	}
+
+	public void UpdateGDPR()
+	{
+	}
+
+}

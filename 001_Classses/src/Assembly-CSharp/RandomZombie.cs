@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class RandomZombie : MonoBehaviour
+{
+	private void Start()
+	{
+	}
+
+	private int zombieID;
+
+	private SpriteRenderer[] bodyparts;
+
+	public int randwalk;
+}

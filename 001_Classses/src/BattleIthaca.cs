@@ -1,0 +1,36 @@
+using UnityEngine;
+using System.Collections;
+
+public class BattleIthaca : MonoBehaviour
+{
+	public GameObject[] enemies;
+	private AudioSource ShotSound;
+	private Transform firePoint;
+	public GameObject BulletTrailPrefab;
+	public float fireRate;
+	private float timeToFire;
+	public int damage;
+	public int clipsize;
+	public float distance;
+	private bool reload;
+	private int clip;
+	public int lvl;
+
+	private void Start()
+	{
+	}
+
+	private void Update()
+	{
+	}
+
+	private void ReloadGun()
+	{
+	}
+
+	private IEnumerator Wait()
+	{
+		return null;
+	}
+
+}

@@ -1,0 +1,85 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.Rendering;
+
+public partial class BattleM16 : MonoBehaviour
+{
+    public GameObject[] enemies;
+
+    private AudioSource ShotSound;
+    private Transform firePoint;
+    public GameObject BulletTrailPrefab;
+    public float fireRate;
+    private float timeToFire;
+    public int damage;
+    public int clipsize;
+    public float distance;
+    public int lvl;
+    private bool reload = false;
+    private int clip;
+
+    void Start()
+    {
+        ShotSound = GetComponent<AudioSource>();
+        if (ShotSound == null) Debug.LogError("Không có AudioSource trên súng!");
+
+        firePoint = transform.Find("firePoint");
+        if (firePoint == null) firePoint = transform;
+
+        clip = clipsize;
+
+    }
+
+    void Update()
+    {
+        if (Input.touchCount > 0
+        && Input.GetTouch(0).phase == TouchPhase.Began
+        && clip > 1 && reload == false)
+        {
+            if (ShotSound != null) ShotSound.Play();
+
+            if (firePoint == null)
+            {
+                Debug.LogError("Không tìm thấy firePoint!");
+                return;
+            }
+
+            Vector3 hitPosition = transform.forward * 50;
+
+            foreach (GameObject enemy in enemies)
+            {
+                if (enemy == null) continue;
+
+                Ray ray = new Ray(firePoint.position, firePoint.forward);
+                if (Physics.Raycast(ray, out RaycastHit hit, 50))
+                {
+                    hitPosition = hit.point;
+
+                    BattleEnemy EH = hit.transform.GetComponent<BattleEnemy>();
+                    HpBarEnemy hb = hit.transform.GetComponent<HpBarEnemy>();
+                    BarrelEnemy BE = hit.transform.GetComponent<BarrelEnemy>();
+                    BossBattleEnemy BBE = hit.transform.GetComponent<BossBattleEnemy>();
+
+                    if (EH != null) EH.Enemydamage(damage);
+                    if (hb != null) StartCoroutine(hb.DecreaseHp(damage));
+                    if (BE != null) BE.Bang();
+                    if (BBE != null) BBE.bossdamage(damage);
+                }
+                }
+
+            clip = clip - 1;
+            StartCoroutine(SpawnTrail(transform.position));
+        }
+    }
+
+    void ReloadGun()
+    {
+        if (Input.touchCount > 0
+        && Input.GetTouch(0).phase == TouchPhase.Began
+        && clip < clipsize)
+        {
+            reload = true;
+            clip = clipsize;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class RaidMakarov : MonoBehaviour
+{
+	public GameObject[] enemies;
+
+	private AudioSource ShotSound;
+
+	private Transform firePoint;
+
+	public GameObject BulletTrailPrefab;
+
+	public float fireRate;
+
+	private float timeToFire;
+
+	public int damage;
+
+	public int clipsize;
+
+	public float distance;
+
+	public int lvl;
+
+	public Light pointlight;
+
+	public Light spotlight;
+
+	private bool reload;
+
+	private int clip;
+}

@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+public partial class Ingram : MonoBehaviour
+{
+    public GameObject[] enemies;
+
+    private AudioSource ShotSound;
+
+    private Transform firePoint;
+
+    public GameObject BulletTrailPrefab;
+
+    public float fireRate;
+
+    private float timeToFire;
+
+    public int damage;
+
+    public int clipsize;
+
+    public float distance;
+
+    public int lvl;
+
+    private bool reload;
+
+    private int clip;
+
+    private void Start()
+    {
+        this.ShotSound = base.GetComponent<AudioSource>();
+        this.firePoint = base.transform.Find("FirePoint");
+        if (this.firePoint == null)
+        {
+            Debug.LogError("No Firepoint");
+        }
+    }
+
+    private void Update()
+    {
+        float angle = Mathf.Atan((this.enemies[0].transform.position.y - this.firePoint.position.y) / (this.enemies[0].transform.position.x - this.firePoint.position.x)) * 57.29578f;
+        this.firePoint.rotation = Quaternion.Slerp(this.firePoint.rotation, Quaternion.AngleAxis(angle, Vector3.forward), 1f);
+        if (Time.time >= this.timeToFire && this.clip < this.clipsize && !this.reload)
+        {
+            this.timeToFire = Time.time + 1f / this.fireRate;
+            if (this.lvl > 8)
+            {
+                int i = 0;
+                while (i <= Math.Round((double)this.clipsize / 10.0))
+                {
+                    if (this.enemies.Length > 0)
+                    {
+                        List<int> list = new List<int>();
+                        Vector3 vector = this.firePoint.position;
+                        Vector3 vector2 = this.firePoint.right;
+                        if (Physics2D.Raycast(vector, vector2, this.distance, 257))
+                        {
+                            RaycastHit2D raycastHit2D = Physics2D.Raycast(vector, vector2, 1000f, 257);
+                            if (raycastHit2D.transform.tag == "Enemy")
+                            {
+                                if (raycastHit2D.transform.GetComponent<EnemyHealth>() != null)
+                                {
+                                    if (Preferences.health != 0)
+                                    {
+                                        list.Add((int)Math.Round((double)((float)this.damage / (float)Preferences.health * 100f)));
+                                    }
+                                    raycastHit2D.transform.gameObject.GetComponent<EnemyHealth>().TakeDamage(this.damage);
+                                }
+                            }
+                            else if (raycastHit2D.transform.tag == "Special" && raycastHit2D.transform.GetComponent<Healing>() == null)
+                            {
+                                raycastHit2D.transform.gameObject.GetComponent<Okno>().   HealthOkna(this.damage);
+                            }
+                            Debug.DrawRay(vector, vector2 * raycastHit2D.distance, Color.yellow);
+                            this.SpawnTrail(raycastHit2D.point);
+                        }
+                        else
+                        {
+                            Debug.DrawRay(vector, vector2 * 10000f, Color.yellow);
+                        }
+                        if (list.Count > 0)
+                        {
+                            int num = list.Sum() / list.Count;
+                            Preferences.SQLResume.TempDmg += num;
+                            Preferences.SQLResume.TempDmgCount++;
+                        }
+                    }
+                    this.ShotSound.Play();
+                    this.clip++;
+                    i++;
+                }
+            }
+            else
+            {
+                this.ShotSound.Play();
+                this.clip += this.lvl;
+                if (this.enemies.Length > 0)
+                {
+                    List<int> list2 = new List<int>();
+                    Vector3 position = this.firePoint.position;
+                    Vector3 right = this.firePoint.right;
+                    if (Physics2D.Raycast(position, right, this.distance, 257))
+                    {
+                        RaycastHit2D raycastHit2D2 = Physics2D.Raycast(position, right, 1000f, 257);
+                        if (raycastHit2D2.transform.tag == "Enemy")
+                        {
+                            if (raycastHit2D2.transform.GetComponent<EnemyHealth>() != null && raycastHit2D2.transform.GetComponent<EnemyHealth>().health > 0)
+                            {
+                                this.ShotSound.Play();
+                                if (Preferences.health != 0)
+                                {
+                                    list2.Add((int)Math.Round((double)((float)this.damage / (float)Preferences.health * 100f)));
+                                 }
+                                raycastHit2D2.transform.gameObject.GetComponent<EnemyHealth>().OnHit(this.damage);
+                            }
+                        }
+                        else if (raycastHit2D2.transform.tag == "Special")
+                        {
+                            if (raycastHit2D2.transform.GetComponent<Healing>() != null)
+                            {
+                                raycastHit2D2.transform.gameObject.GetComponent<Healing>().HealthHealing();
+                            }
+                            else
+                            {
+                                raycastHit2D2.transform.gameObject.GetComponent<Okno>().HealthOkna(this.damage);
+                                this.ShotSound.Play();
+                            }
+                        }
+                        Debug.DrawRay(position, right * raycastHit2D2.distance, Color.yellow);
+                        this.SpawnTrail(raycastHit2D2.point);
+                    }
+                    else
+                    {
+                        Debug.DrawRay(position, right * 10000f, Color.yellow);
+                    }
+                    if (list2.Count > 0)
+                    {
+                        int num2 = list2.Sum() / list2.Count;
+                        Preferences.SQLResume.TempDmg += num2;
+                        Preferences.SQLResume.TempDmgCount++;
+                    }
+                }
+            }
+        }
+        else if (this.clip >= this.clipsize)
+        {
+            this.ReloadGun();
+        }
+    }
+
+    private void ReloadGun()
+    {
+    }
+}
