@@ -2,10 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using GoogleMobileAds;
-using GoogleMobileAds.Api;
-using CheckForSDCard;
-using Assets.Scripts;
 using UnityEngine.Purchasing;
 
 public class MainMenu : MonoBehaviour

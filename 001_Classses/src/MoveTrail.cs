@@ -4,6 +4,7 @@ using UnityEngine.UI;
 public class MoveTrail : MonoBehaviour {
 	public int moveSpeed;
 	public int damage;
+	public Transform hero;
 	bool shot;
 	Vector2 left0,left1;
 	// Update is called once per frame

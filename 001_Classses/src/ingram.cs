@@ -153,5 +153,6 @@ public partial class Ingram : MonoBehaviour
 
     private void ReloadGun()
     {
+        base.StartCoroutine(this.Wait());
     }
 }

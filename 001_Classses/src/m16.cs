@@ -144,5 +144,6 @@ public partial class M16 : MonoBehaviour
 
     private void ReloadGun()
     {
+        base.StartCoroutine(this.Wait());
     }
 }

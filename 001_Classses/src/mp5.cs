@@ -135,5 +135,6 @@ public partial class MP5 : MonoBehaviour
 
     private void ReloadGun()
     {
+        base.StartCoroutine(this.Wait());
     }
 }

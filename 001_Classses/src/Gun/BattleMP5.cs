@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Rendering;
 
 public partial class BattleMP5 : MonoBehaviour
 {

@@ -36,7 +36,7 @@ public partial class GunsMenu : MonoBehaviour
 
     private void Update()
     {
-        langdata = locale.language;
+        langdata = locale.langdata;
 
         wood.text = langdata[10];
         metal.text = langdata[11];

@@ -25,10 +25,11 @@ public class GunsTimer : MonoBehaviour
 
     private void Update()
     {
-        langdata = locale.language;
+        langdata = locale.langdata;
 
         if (gunsscript.time == true)
         {
+            timer = timer.AddSeconds(-Math.Min(Time.deltaTime, (timer - DateTime.MinValue).TotalSeconds));
             minutesLeft = timer.Hour;
             secondsLeft = timer.Minute;
             counter.text = minutesLeft.ToString("00") + ":" + secondsLeft.ToString("00");

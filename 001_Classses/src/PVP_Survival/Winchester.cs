@@ -45,7 +45,7 @@ public class Winchester : MonoBehaviour
             if(clip < clipsize)
             {
                 reload = true;
-                StartCoroutine("Reload");
+                StartCoroutine("Wait");
                 transform.GetComponent<Animation>().Stop("Winchester_Idle");
                 transform.GetComponent<Animation>().Play("Winchester_Reload");
             }
@@ -58,6 +58,12 @@ public class Winchester : MonoBehaviour
         transform.GetComponent<Animation>().Stop("Winchester_Reload");
         transform.GetComponent<Animation>().Play("Winchester_Idle");
         ReloadGun();
+    }
+
+    IEnumerator RecoilAnim(int recoil)
+    {
+        clip -= 1;
+        yield return null;
     }
 
     void ReloadGun() {

@@ -51,7 +51,7 @@ public class Remington : MonoBehaviour
                     RaycastHit2D hitInfo = Physics2D.Raycast(firePoint.position, firePoint.right,distance);
                     Vector3 hitPosition = hitInfo.point;
                     GameObject BulletTrail = Instantiate(BulletTrailPrefab,firePoint.position,Quaternion.identity);
-                    BulletTrail.GetComponent<BulletTrail>().SetTargetPosition(hitPosition);
+                    BulletTrail.GetComponent<global::BulletTrail>().SetTargetPosition(hitPosition);
                     if (hitInfo)
                         {
                             UnityEngine.Debug.Log(hitInfo.transform.name + " reporting in!");

@@ -1,0 +1,7 @@
+public static class Process
+{
+    public static SQL sql
+    {
+        get { return SQL.GetInstance(); }
+    }
+}

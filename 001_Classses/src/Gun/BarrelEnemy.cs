@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class BarrelEnemy : MonoBehaviour
+{
+    public void Bang()
+    {
+        Destroy(gameObject);
+    }
+}

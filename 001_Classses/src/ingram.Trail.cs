@@ -1,0 +1,19 @@
+using System.Collections;
+using UnityEngine;
+
+public partial class Ingram
+{
+    private void SpawnTrail(Vector2 point)
+    {
+        GameObject trail = Instantiate(this.BulletTrailPrefab, this.firePoint.position, Quaternion.identity);
+        trail.GetComponent<BulletTrail>().SetTargetPosition(point);
+    }
+
+    private IEnumerator Wait()
+    {
+        this.reload = true;
+        yield return new WaitForSeconds(0.5f);
+        this.clip = 0;
+        this.reload = false;
+    }
+}
