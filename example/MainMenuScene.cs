@@ -21,6 +21,9 @@ public class MainMenuScene
         scene.translate.sql = scene.sql;
         scene.menu = Scene.Add<MainMenu>("MainMenu");
         scene.menu.sql = scene.sql;
+        Host.Prefab(scene.menu.adsPrefab);
+        foreach (var canvas in typeof(MainMenu).GetFields().Where(f => f.FieldType == typeof(Canvas) && f.Name != "main"))
+            ((Canvas)canvas.GetValue(scene.menu)).gameObject.SetActive(false);
         scene.menu.zombie1.transform.localPosition = new Vector3(1700, -300, 0);
         scene.menu.zombie2.transform.localPosition = new Vector3(1889, -300, 0);
         scene.swipe = Scene.Add<SwipeMenu>("SwipeMenu");
@@ -31,6 +34,7 @@ public class MainMenuScene
         scene.leaderboard.sql = scene.sql;
         for (int i = 0; i < 7; i++)
             new GameObject("Field" + i).AddComponent<Text>().transform.SetParent(scene.leaderboard.record.transform);
+        Host.Prefab(scene.leaderboard.record);
         return scene;
     }
 
