@@ -3,7 +3,7 @@ using System.Reflection;
 using UnityEngine;
 
 // Builds scene objects as a Unity scene would link them: a component on its own object, with every public
-// reference the scene leaves unset filled with a new object of that type.
+// engine reference the scene leaves unset filled with a new object of that type.
 public static class Scene
 {
     public static T Add<T>(string name) where T : Component, new()
@@ -18,10 +18,10 @@ public static class Scene
         foreach (FieldInfo field in component.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
             if (field.GetValue(component) is Object value && value != null) continue;
-            if (field.FieldType == typeof(GameObject)) field.SetValue(component, new GameObject(field.Name));
-            else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract
-                && field.FieldType.GetConstructor(System.Type.EmptyTypes) != null
-                && !typeof(MonoBehaviour).IsAssignableFrom(field.FieldType) || field.FieldType.Namespace == "UnityEngine.UI")
+            System.Type type = field.FieldType;
+            if (type == typeof(GameObject)) field.SetValue(component, new GameObject(field.Name));
+            else if (type == typeof(Transform)) field.SetValue(component, new GameObject(field.Name).transform);
+            else if (typeof(Component).IsAssignableFrom(type) && type.Namespace != null && type.Namespace.StartsWith("UnityEngine"))
                 field.SetValue(component, new GameObject(field.Name).AddComponent(field.FieldType));
         }
     }
