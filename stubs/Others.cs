@@ -18,18 +18,14 @@ namespace UnityEngine.Purchasing
 
     public enum InitializationFailureReason
     {
-        PurchasingUnavailable
     }
 
     public enum PurchaseProcessingResult
     {
-        Complete,
-        Pending
     }
 
     public enum PurchaseFailureReason
     {
-        PurchasingUnavailable
     }
 
     public class Product

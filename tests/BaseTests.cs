@@ -85,17 +85,27 @@ public class BaseTests : GameTest
         Assert.Equal("Upgrades guns", translate4.chno.text);
     }
 
+    // A build timer of the base, building now.
+    private static Timer NewTimer(SQL sql, int minutes, int seconds, string building)
+    {
+        Translate3 locale = NewTranslate3(sql);
+        locale.buildnow.text = "Building";
+        Timer timer = Scene.Add<Timer>("Timer");
+        timer.sql = sql;
+        timer.locale = locale;
+        timer.minutesTimer = minutes;
+        timer.secondsTimer = seconds;
+        timer.building = building;
+        Host.Frame();
+        return timer;
+    }
+
     [Fact]
     public void BuildTimerCountsDownThenCompletesTheBuilding()
     {
         SQL sql = NewSQL();
-        Translate3 locale = NewTranslate3(sql);
-        locale.buildnow.text = "Sawmill";
-        Timer timer = Scene.Add<Timer>("Timer");
-        timer.sql = sql;
-        timer.locale = locale;
-        timer.secondsTimer = 3;
-        Host.Frame();
+        Timer timer = NewTimer(sql, 0, 3, "sawmill");
+        Translate3 locale = timer.locale;
         Assert.Equal(3, timer.slider.maxValue);
         Assert.Equal(locale.langdata[17] + 0 + locale.langdata[20] + 2 + locale.langdata[21], timer.counter.text);
         Host.Run(3);
@@ -108,18 +118,11 @@ public class BaseTests : GameTest
     public void SkipBuildCompletesAtOnce()
     {
         SQL sql = NewSQL();
-        Translate3 locale = NewTranslate3(sql);
-        locale.buildnow.text = "Relic";
-        Timer timer = Scene.Add<Timer>("Timer");
-        timer.sql = sql;
-        timer.locale = locale;
-        timer.minutesTimer = 5;
-        timer.building = "festrelic1";
-        Host.Frame();
+        Timer timer = NewTimer(sql, 5, 0, "festrelic1");
         timer.SkipBuild();
         Assert.False(timer.gameObject.activeSelf);
         Assert.Equal("0", sql.Request("kinezis", "clvl"));
-        Assert.Equal("Relic", locale.buildnow.text);
+        Assert.Equal("Building", timer.locale.buildnow.text);
     }
 
     private static Spawn NewSpawn(int maxamount)

@@ -7,8 +7,9 @@ using Xunit;
 // The engine stand-in and the database are one per process: tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Each test starts a new game: an empty scene, empty PlayerPrefs and the database's starting data.
-public abstract class GameTest
+// Each test starts a new game: an empty scene, empty PlayerPrefs and the database's starting data, which it
+// leaves behind again.
+public abstract class GameTest : IDisposable
 {
     protected GameTest()
     {
@@ -17,6 +18,16 @@ public abstract class GameTest
         Preferences.SQLResume.TempDmg = Preferences.SQLResume.TempDmgCount = 0;
         Preferences.dt.Rows.Clear();
         gunsscript.time = false;
+        Reseed();
+    }
+
+    public void Dispose()
+    {
+        Reseed();
+    }
+
+    private static void Reseed()
+    {
         string root = AppContext.BaseDirectory;
         while (!File.Exists(Path.Combine(root, "db", "schema.sql"))) root = Path.GetDirectoryName(root);
         using (var connection = new MySqlConnection(File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "Properties", "sqlconnect.ini"))))

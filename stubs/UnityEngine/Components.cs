@@ -62,7 +62,6 @@ namespace UnityEngine
 
     public enum TextureFormat
     {
-        RGB24 = 3,
         RGBA32 = 4
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's Input: a state the host sets (keys, buttons, axes, one touch). The ...Down calls
+// Stand-in for the Unity engine's Input: a state the host sets (keys, buttons, one touch). The ...Down calls
 // and a touch's Began phase hold only in the frame of the press.
 using System.Collections.Generic;
 
@@ -22,9 +22,7 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId;
         public TouchPhase phase;
-        public Vector2 position;
     }
 
     public static class Input
@@ -32,15 +30,13 @@ namespace UnityEngine
         // The frame of each press still held.
         private static readonly Dictionary<KeyCode, int> keys = new Dictionary<KeyCode, int>();
         private static readonly Dictionary<string, int> buttons = new Dictionary<string, int>();
-        private static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         private static int touchFrame = -1;
 
-        public static bool GetKey(KeyCode key) => keys.ContainsKey(key);
         public static bool GetKeyDown(KeyCode key) => keys.TryGetValue(key, out int f) && f == Time.frameCount;
         public static bool GetButton(string buttonName) => buttons.ContainsKey(buttonName);
         public static bool GetButtonDown(string buttonName) => buttons.TryGetValue(buttonName, out int f) && f == Time.frameCount;
         // A button's own axis reads 1 while it is held, as Fire1 does in Unity.
-        public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out float v) ? v : GetButton(axisName) ? 1 : 0;
+        public static float GetAxis(string axisName) => GetButton(axisName) ? 1 : 0;
 
         public static int touchCount => touchFrame < 0 ? 0 : 1;
         public static Touch GetTouch(int index) => new Touch { phase = touchFrame == Time.frameCount ? TouchPhase.Began : TouchPhase.Stationary };
@@ -48,7 +44,6 @@ namespace UnityEngine
         // The host's side: a press set now counts from the next frame.
         public static void SetKey(KeyCode key, bool down) => Set(keys, key, down);
         public static void SetButton(string buttonName, bool down) => Set(buttons, buttonName, down);
-        public static void SetAxis(string axisName, float value) => axes[axisName] = value;
         public static void SetTouch(bool down) => touchFrame = !down ? -1 : touchFrame < 0 ? Time.frameCount + 1 : touchFrame;
 
         private static void Set<T>(Dictionary<T, int> state, T key, bool down)
@@ -61,7 +56,6 @@ namespace UnityEngine
         {
             keys.Clear();
             buttons.Clear();
-            axes.Clear();
             touchFrame = -1;
         }
     }

@@ -224,7 +224,6 @@ namespace UnityEngine
         }
 
         public Vector3 right => rotation * Vector3.right;
-        public Vector3 up => rotation * Vector3.up;
         public Vector3 forward => rotation * Vector3.forward;
 
         // A path of child names, "a/b"; inactive children are found too, as in Unity.

@@ -25,13 +25,12 @@ namespace UnityEngine
     public class Rigidbody2D : Component
     {
         public Vector2 velocity;
-        public float mass = 1;
         private Vector2 force;
         public void AddForce(Vector2 f) => force += f;
 
         internal void Step(float dt)
         {
-            velocity += force * (dt / mass);
+            velocity += force * dt;
             force = Vector2.zero;
             transform.position += (Vector3)(velocity * dt);
         }
@@ -41,7 +40,6 @@ namespace UnityEngine
     {
         public Collider2D collider;
         public GameObject gameObject => collider.gameObject;
-        public Transform transform => collider.transform;
     }
 
     public struct RaycastHit2D
