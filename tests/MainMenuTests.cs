@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Data;
 using UnityEngine;
 using Xunit;
@@ -220,13 +221,17 @@ public class MainMenuTests : GameTest
     {
         MainMenuScene scene = Open();
         HelpScript help = scene.help;
+        string[] Shown() => new[] { help.title, help.title1, help.title2, help.title3, help.title4, help.title5, help.title6, help.title7, help.title8,
+            help.content1, help.content2, help.content3, help.content4, help.content5, help.content6, help.content7, help.content8 }.Select(text => text.text).ToArray();
         help.DefaultHelp();
         Assert.Equal("1/2", help.pages.text);
-        Assert.Equal(scene.translate.title1, help.title.text);
-        Assert.Equal(scene.translate.content5, help.content5.text);
+        Assert.Equal(new[] { "Help", "Basics", "Building", "Survivors", "Guns", "Raids", " ", " ", " ", "Survive as many days as you can",
+            "Build structures to strengthen your base", "Survivors work and defend the base", "Give your survivors better guns", "Send squads on raids for loot", " ", " ", " " }, Shown());
         help.ScrollRight();
         Assert.Equal("2/2", help.pages.text);
-        Assert.Equal(scene.translate.title14, help.title8.text);
+        Assert.Equal(new[] { " ", "Zombies", "Resources", "Wood", "Metal", "Bank", "Upgrades", "Night", "Levels", "Zombies attack every night",
+            "Resources are needed for building", "The sawmill produces wood", "Metal is needed for walls and guns", "Money is kept in the bank",
+            "Upgrade guns in the workshop", "Zombies are stronger at night", "A new level unlocks new buildings" }, Shown());
         Assert.False(help.right.interactable);
         Assert.True(help.left.interactable);
         help.ScrollLeft();
@@ -235,6 +240,11 @@ public class MainMenuTests : GameTest
         Assert.True(help.right.interactable);
         help.ScrollLeft();
         Assert.Equal("1/2", help.pages.text);
+        scene.translate.ChangeLang("ru");
+        help.DefaultHelp();
+        Assert.Equal(new[] { "Помощь", "Основы", "Продержись как можно больше дней" }, new[] { help.title.text, help.title1.text, help.content1.text });
+        help.ScrollRight();
+        Assert.Equal(new[] { "Уровни", "Новый уровень открывает новые здания" }, new[] { help.title8.text, help.content8.text });
     }
 
     [Fact]
