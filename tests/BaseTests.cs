@@ -217,13 +217,14 @@ public class BaseTests : GameTest
     public void ZombieTouchingTheSurvivorPushesItAndBothWaitASecond()
     {
         Move zombie = NewZombie(3, 50);
-        zombie.GetComponent<Rigidbody2D>().velocity = new Vector2(-60, 0);
-        Host.Run(6);
+        Host.Run(50);
         GameObject surv = GameObject.Find("Surv");
+        Assert.True(surv.GetComponent<Collider2D>().enabled);
+        Assert.Equal(new Vector2(-2, 0), zombie.GetComponent<Rigidbody2D>().velocity);
+        Host.Run(15);
         Assert.True(surv.GetComponent<Rigidbody2D>().velocity.x < 0);
         Assert.False(surv.GetComponent<Collider2D>().enabled);
         Assert.False(zombie.GetComponent<Collider2D>().enabled);
-        zombie.GetComponent<Rigidbody2D>().velocity = Vector2.zero;
         Host.Run(61);
         Assert.True(surv.GetComponent<Collider2D>().enabled);
         Assert.True(zombie.GetComponent<Collider2D>().enabled);
@@ -249,6 +250,7 @@ public class BaseTests : GameTest
         zombie.BulletShot(6, null);
         Host.Frame();
         Assert.False(zombie.dead);
+        Assert.Equal(0, zombie.GetComponent<Rigidbody2D>().velocity.x);
         zombie.BulletShot(6, null);
         Host.Frame();
         Assert.True(zombie.dead);

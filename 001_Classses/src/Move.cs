@@ -50,6 +50,10 @@ public class Move : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		if (!dead) {
+			GetComponent<Rigidbody2D> ().velocity = new Vector2 (track.position.x < transform.position.x ? -MoveSpeed : MoveSpeed, GetComponent<Rigidbody2D> ().velocity.y);
+		}
+
 		if (attack == true) {
 			timetoattack -= Time.deltaTime;
 			if (timetoattack <= 0) {
