@@ -24,8 +24,6 @@ public class GunsTests : GameTest
         timer = Scene.Add<GunsTimer>("GunsTimer");
         timer.sql = sql;
         timer.locale = locale;
-        timer.gunname = "Raptor Carbine";
-        timer.gunlvl = "3";
         Host.Frame();
     }
 
@@ -96,18 +94,19 @@ public class GunsTests : GameTest
         Assert.Equal("00:00", timer.counter.text);
         Assert.Equal("1", sql.gunlog.text);
         Assert.Equal("null", Account("guntime"));
-        Assert.Equal("1,3,1", Account("gunsquality"));
+        Assert.Equal("2,2,1", Account("gunsquality"));
     }
 
     [Fact]
     public void SkipPaysAndUpgradesAtOnce()
     {
         Open();
+        menu.gunsdrop.value = 2;
         menu.UpgradeGun();
         sql.needReso = 100;
         timer.SkipGunUpgrade();
         Assert.Equal(("4000", "16400", "19040", "400"), (Account("bank"), Account("wood"), Account("stone"), Account("resources")));
-        Assert.Equal(("1", "null", "1,3,1"), (sql.gunlog.text, Account("guntime"), Account("gunsquality")));
+        Assert.Equal(("1", "null", "1,2,2"), (sql.gunlog.text, Account("guntime"), Account("gunsquality")));
     }
 
     [Fact]

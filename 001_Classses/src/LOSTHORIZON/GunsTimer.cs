@@ -92,7 +92,7 @@ public class GunsTimer : MonoBehaviour
 
                 gunsscript.time = false;
                 sql.sqlc.SaveAccData("guntime", "null");
-                sql.SetGun(gunname, gunlvl);
+                sql.SetGun(sql.gunn, (int.Parse(sql.gunl) + 1).ToString());
             }
         }
     }
@@ -165,7 +165,7 @@ public class GunsTimer : MonoBehaviour
 
                 gunsscript.time = false;
                 sql.sqlc.SaveAccData("guntime", "null");
-                sql.SetGun(gunname, gunlvl);
+                sql.SetGun(sql.gunn, (int.Parse(sql.gunl) + 1).ToString());
             }
         }
     }
