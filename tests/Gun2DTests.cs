@@ -60,13 +60,15 @@ public class Gun2DTests : GameTest
     private static T Private<T>(object script, string field)
         => (T)script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(script);
 
+    // Shots in 80 frames at 60 a second: M16, MP5 and Ingram fire a clip of 3 every 0.1 s and reload for 0.5 s;
+    // Ithaca and M21 reload after each shot.
     [Theory]
-    [InlineData(typeof(M16))]
-    [InlineData(typeof(MP5))]
-    [InlineData(typeof(Ingram))]
-    [InlineData(typeof(Ithaca))]
-    [InlineData(typeof(M21))]
-    public void AutomaticGunHurtsTheEnemyCountsTheHitAndReloads(Type type)
+    [InlineData(typeof(M16), 6)]
+    [InlineData(typeof(MP5), 6)]
+    [InlineData(typeof(Ingram), 6)]
+    [InlineData(typeof(Ithaca), 3)]
+    [InlineData(typeof(M21), 3)]
+    public void AutomaticGunHurtsTheEnemyCountsTheHitAndReloads(Type type, int shots)
     {
         EnemyHealth enemy = Enemy("Enemy", 1000);
         dynamic gun = Automatic(type, enemy.gameObject);
@@ -78,8 +80,8 @@ public class Gun2DTests : GameTest
         Assert.NotNull(trail);
         Host.Run(5);
         Assert.True(trail == null);
-        Host.Run(180);
-        Assert.True(Preferences.SQLResume.TempDmgCount > 3);
+        Host.Run(74);
+        Assert.Equal(shots, Preferences.SQLResume.TempDmgCount);
     }
 
     [Fact]
@@ -196,11 +198,14 @@ public class Gun2DTests : GameTest
         barrel.SetParent(((Transform)gun.transform).GetChild(0));
         for (int i = 0; i < 9; i++) new GameObject("Part" + i).transform.SetParent(barrel);
         gun.gameObject.AddComponent<Animation>();
+        EnemyHealth near = Enemy("Enemy", 1000), far = Enemy("Enemy", 1000, 8);
         Host.Frame();
         Input.SetButton("Fire1", true);
         Host.Run(2);
         Input.SetButton("Fire1", false);
         Assert.Equal(15, Private<int>(gun, "clip"));
+        Assert.Equal((975, 1000), (near.health, far.health));
+        Assert.NotNull(GameObject.Find("Trail(Clone)"));
         Animation animation = gun.GetComponent<Animation>();
         Input.SetButton("Reload", true);
         Host.Frame();

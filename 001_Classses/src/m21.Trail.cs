@@ -11,6 +11,10 @@ public partial class M21
 
     private IEnumerator Wait()
     {
+        if (this.reload)
+        {
+            yield break;
+        }
         this.reload = true;
         yield return new WaitForSeconds(0.5f);
         this.clip = 0;

@@ -62,6 +62,14 @@ public class Winchester : MonoBehaviour
 
     IEnumerator RecoilAnim(int recoil)
     {
+        RaycastHit2D hitInfo = Physics2D.Raycast(firePoint.position, firePoint.right, distance);
+        Vector3 end = hitInfo ? (Vector3)hitInfo.point : firePoint.position + firePoint.right * distance;
+        GameObject trail = Instantiate(BulletTrailPrefab, firePoint.position, Quaternion.identity);
+        trail.GetComponent<BulletTrail>().SetTargetPosition(end);
+        if (hitInfo && hitInfo.transform.GetComponent<EnemyHealth>() != null)
+        {
+            hitInfo.transform.GetComponent<EnemyHealth>().TakeDamage(damage);
+        }
         clip -= 1;
         yield return null;
     }
