@@ -5,8 +5,7 @@ public partial class MP5
 {
     private void SpawnTrail(Vector2 point)
     {
-        GameObject trail = Instantiate(this.BulletTrailPrefab, this.firePoint.position, Quaternion.identity);
-        trail.GetComponent<BulletTrail>().SetTargetPosition(point);
+        BulletTrail.Spawn(this.BulletTrailPrefab, this.firePoint.position, point);
     }
 
     private IEnumerator Wait()

@@ -5,8 +5,7 @@ public partial class BattleMakarov
 {
     private IEnumerator SpawnTrail(Vector3 point)
     {
-        GameObject trail = Instantiate(BulletTrailPrefab, firePoint.position, Quaternion.identity);
-        trail.GetComponent<BulletTrail>().SetTargetPosition(point);
+        BulletTrail.Spawn(BulletTrailPrefab, firePoint.position, point);
         yield return null;
     }
 }

@@ -38,6 +38,15 @@ public class SQL : MonoBehaviour
         yield return null;
     }
 
+    // The '/'-separated texts of one language; kept in PlayerPrefs for the other screens.
+    public string GetSQLValues(string code)
+    {
+        string data = Query("SELECT data FROM localization WHERE code='" + code + "'", 1)[0];
+        PlayerPrefs.SetString("localKey", data);
+        PlayerPrefs.SetString("langs", code);
+        return data;
+    }
+
     public string getNextLevel()
     {
         switch (PlayerPrefs.GetInt("currentMap"))
