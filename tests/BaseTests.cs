@@ -104,11 +104,14 @@ public class BaseTests : GameTest
     public void BuildTimerCountsDownThenCompletesTheBuilding()
     {
         SQL sql = NewSQL();
-        Timer timer = NewTimer(sql, 0, 3, "sawmill");
+        Timer timer = NewTimer(sql, 0, 1, "sawmill");
         Translate3 locale = timer.locale;
-        Assert.Equal(3, timer.slider.maxValue);
-        Assert.Equal(locale.langdata[17] + 0 + locale.langdata[20] + 2 + locale.langdata[21], timer.counter.text);
-        Host.Run(3);
+        Assert.Equal(1, timer.slider.maxValue);
+        Host.Run(60);
+        Assert.True(timer.gameObject.activeSelf);
+        Assert.Equal(locale.langdata[17] + 0 + locale.langdata[20] + 1 + locale.langdata[21], timer.counter.text);
+        System.Threading.Thread.Sleep(1000);
+        Host.Run(2);
         Assert.False(timer.gameObject.activeSelf);
         Assert.Equal("", locale.buildnow.text);
         Assert.Equal("0", sql.Request("lvl", "saUSoMod"));
@@ -118,10 +121,11 @@ public class BaseTests : GameTest
     public void SkipBuildCompletesAtOnce()
     {
         SQL sql = NewSQL();
+        sql.NonQuery("UPDATE kinezis SET clvl='3'");
         Timer timer = NewTimer(sql, 5, 0, "festrelic1");
         timer.SkipBuild();
         Assert.False(timer.gameObject.activeSelf);
-        Assert.Equal("0", sql.Request("kinezis", "clvl"));
+        Assert.Equal(("2", "0"), (sql.Request("kinezis", "clvl"), sql.Request("festrelic", "f1av")));
         Assert.Equal("Building", timer.locale.buildnow.text);
     }
 
@@ -240,6 +244,13 @@ public class BaseTests : GameTest
         Assert.False(pins.enabled);
         Host.Run(40);
         Assert.Equal(46, zombie.zhealth);
+
+        Object.Destroy(pins.gameObject);
+        Body("Pins(Clone)", zombie.transform.position.x - 0.5f);
+        Host.Frame();
+        Assert.Equal(44, zombie.zhealth);
+        Host.Run(40);
+        Assert.Equal(42, zombie.zhealth);
     }
 
     [Fact]

@@ -82,6 +82,11 @@ public class Gun2DTests : GameTest
         Assert.True(trail == null);
         Host.Run(74);
         Assert.Equal(shots, Preferences.SQLResume.TempDmgCount);
+
+        dynamic idle = Automatic(type, null);
+        idle.enemies = new GameObject[0];
+        Host.Frame();
+        Assert.Equal(1, Private<int>(idle, "clip"));
     }
 
     [Fact]
@@ -113,6 +118,13 @@ public class Gun2DTests : GameTest
         Host.Frame();
         Assert.Equal(30, other.health);
         Assert.True(aid == null);
+
+        GameObject kit = Target("Special", 5, -10);
+        kit.AddComponent<Healing>();
+        dynamic mp5 = Automatic(typeof(MP5), kit);
+        mp5.lvl = 9;
+        Host.Frame();
+        Assert.Equal(9, Private<int>(mp5, "clip"));
     }
 
     [Fact]

@@ -11,7 +11,7 @@ public class Gun3DTests : GameTest
         gun.AddComponent<AudioSource>();
         new GameObject("firePoint").transform.SetParent(gun.transform);
         dynamic script = gun.AddComponent(type);
-        script.enemies = new[] { target };
+        script.enemies = new[] { target, new GameObject("Other") };
         script.damage = 25;
         script.clipsize = 5;
         GameObject trail = Host.Prefab(new GameObject("Trail"));
@@ -42,6 +42,8 @@ public class Gun3DTests : GameTest
     [InlineData(typeof(BattleMP5), "hpbar")]
     [InlineData(typeof(BattleMakarov), "barrel")]
     [InlineData(typeof(BattleRemington), "boss")]
+    [InlineData(typeof(BattleM21), "enemy")]
+    [InlineData(typeof(BattleMakarov), "boss")]
     public void ATouchShootsAndTheTargetTakesTheShotByItsKind(Type gunType, string kind)
     {
         GameObject target = Target(10);

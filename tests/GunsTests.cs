@@ -85,10 +85,12 @@ public class GunsTests : GameTest
         Assert.Equal(("4900", "16400", "19040"), (Account("bank"), Account("wood"), Account("stone")));
         Assert.Equal("16400", sql.wood.text);
         Host.Frame();
-        Assert.Equal("00:44", timer.counter.text);
-        Host.Run(43, 60f);
+        Assert.Equal("44:59", timer.counter.text);
+        timer.StartTimer();
+        Assert.Equal("4900", Account("bank"));
+        Host.Run(44, 60f);
         Assert.True(gunsscript.time);
-        Assert.Equal("00:01", timer.counter.text);
+        Assert.Equal("00:59", timer.counter.text);
         Host.Frame(60f);
         Assert.False(gunsscript.time);
         Assert.Equal("00:00", timer.counter.text);
@@ -103,10 +105,17 @@ public class GunsTests : GameTest
         Open();
         menu.gunsdrop.value = 2;
         menu.UpgradeGun();
+        timer.StartTimer();
+        Host.Run(10, 60f);
         sql.needReso = 100;
         timer.SkipGunUpgrade();
-        Assert.Equal(("4000", "16400", "19040", "400"), (Account("bank"), Account("wood"), Account("stone"), Account("resources")));
+        Assert.False(gunsscript.time);
+        Assert.Equal(("3900", "12800", "18080", "400"), (Account("bank"), Account("wood"), Account("stone"), Account("resources")));
         Assert.Equal(("1", "null", "1,2,2"), (sql.gunlog.text, Account("guntime"), Account("gunsquality")));
+        menu.UpgradeGun();
+        timer.StartTimer();
+        Host.Frame();
+        Assert.Equal("44:59", timer.counter.text);
     }
 
     [Fact]
@@ -119,6 +128,11 @@ public class GunsTests : GameTest
         Assert.False(gunsscript.time);
         timer.SkipGunUpgrade();
         Assert.Equal(("5000", "100", "0", "1,2,1"), (Account("bank"), Account("wood"), sql.gunlog.text, Account("gunsquality")));
+        sql.wood.text = "20000";
+        sql.bank.text = "50";
+        timer.StartTimer();
+        Assert.False(gunsscript.time);
+        Assert.Equal(("5000", "100"), (Account("bank"), Account("wood")));
     }
 
     [Fact]

@@ -20,15 +20,18 @@ public class MainMenuTests : GameTest
         MainMenu menu = Open().menu;
         Assert.Equal("6 of 15", menu.levelcount.text);
         Assert.Equal(6 / 15f, menu.progress.fillAmount);
-        Assert.True(menu.sOff.gameObject.activeSelf);
-        Assert.False(menu.sOn.gameObject.activeSelf);
-        Assert.False(menu.mOff.gameObject.activeSelf);
+        Assert.Equal((true, false, true, false), (menu.sOn.gameObject.activeSelf, menu.sOff.gameObject.activeSelf, menu.mOn.gameObject.activeSelf, menu.mOff.gameObject.activeSelf));
         Assert.True(menu.tracks.enabled);
         Assert.True(menu.gdprPanel.activeSelf);
 
         Host.NewScene(1);
         PlayerPrefs.SetInt("GDPRQuestions", 1);
-        Assert.False(Open().menu.gdprPanel.activeSelf);
+        PlayerPrefs.SetInt("sounds", 0);
+        PlayerPrefs.SetInt("music", 0);
+        menu = Open().menu;
+        Assert.False(menu.gdprPanel.activeSelf);
+        Assert.Equal((false, true, false, true), (menu.sOn.gameObject.activeSelf, menu.sOff.gameObject.activeSelf, menu.mOn.gameObject.activeSelf, menu.mOff.gameObject.activeSelf));
+        Assert.False(menu.tracks.enabled);
     }
 
     [Fact]
@@ -39,6 +42,8 @@ public class MainMenuTests : GameTest
         MainMenuScene scene = Open();
         Assert.Equal(new[] { "feedcanv" }, scene.Shown());
         Assert.Equal(0, PlayerPrefs.GetInt("RateCount"));
+        Assert.Equal("0 of 15", scene.menu.levelcount.text);
+        Assert.True(scene.menu.gdprPanel.activeSelf);
     }
 
     [Fact]
@@ -176,9 +181,11 @@ public class MainMenuTests : GameTest
         menu.MusicOn();
         Assert.Equal((0, 1), (PlayerPrefs.GetInt("sounds"), PlayerPrefs.GetInt("music")));
         Assert.True(menu.sOff.gameObject.activeSelf && menu.mOn.gameObject.activeSelf);
+        Assert.True(menu.tracks.enabled);
         menu.SoundsOn();
         menu.MusicOff();
         Assert.Equal((1, 0), (PlayerPrefs.GetInt("sounds"), PlayerPrefs.GetInt("music")));
+        Assert.False(menu.tracks.enabled);
 
         PlayerPrefs.SetInt("level", 9);
         menu.ResetProgress();
@@ -245,13 +252,15 @@ public class MainMenuTests : GameTest
         Assert.Equal(new[] { "Помощь", "Основы", "Продержись как можно больше дней" }, new[] { help.title.text, help.title1.text, help.content1.text });
         help.ScrollRight();
         Assert.Equal(new[] { "Уровни", "Новый уровень открывает новые здания" }, new[] { help.title8.text, help.content8.text });
+        help.DefaultHelp();
+        Assert.Equal((false, true), (help.left.interactable, help.right.interactable));
     }
 
     [Fact]
     public void LocalLeaderboardShowsARecordPerFourEntriesAndClears()
     {
         Ldrboard board = Open().leaderboard;
-        string[] Entries(string name) => new[] { "", "", "", name + "1", "", "", "", name + "2" };
+        string[] Entries(string name) => new[] { "", "", "", name + "1", "", "", "", name + "2", "" };
         DataRow row = Preferences.dt.NewRow();
         foreach (string column in new[] { "names", "days", "heads", "kills", "dies", "scores" }) row[column] = Entries(column);
         Preferences.dt.Rows.Add(row);
@@ -260,6 +269,7 @@ public class MainMenuTests : GameTest
         Assert.Equal(2, list.childCount);
         Assert.Equal("scores2", list.GetChild(1).GetChild(1).GetComponent<UnityEngine.UI.Text>().text);
         Assert.Equal("names1", list.GetChild(0).GetChild(5).GetComponent<UnityEngine.UI.Text>().text);
+        Assert.Equal(2, Object.FindObjectsOfType<UnityEngine.UI.Text>().Select(t => t.transform.parent).Where(p => p?.name == "record(Clone)").Distinct().Count());
         board.ClearRecords();
         Host.Frame();
         Assert.Equal(0, list.childCount);

@@ -44,12 +44,6 @@ public class MainMenu : MonoBehaviour
 
 	void Start()
     {
-		if (PlayerPrefs.GetInt("RateCount") > 0 && PlayerPrefs.GetInt("sendfeedback") == 1)
-		{
-			PlayerPrefs.SetInt("RateCount", 0);
-			FeedbackShow();
-			return;
-		}
 		main.gameObject.SetActive(true);
         quit.gameObject.SetActive(false);
         settings.gameObject.SetActive(false);
@@ -64,18 +58,25 @@ public class MainMenu : MonoBehaviour
         mOn.gameObject.SetActive(false);
         sOn.gameObject.SetActive(false);
         tracks.enabled = false;
-        if (PlayerPrefs.GetInt("music") == 0)
+        if (PlayerPrefs.GetInt("music", 1) != 0)
         {
             mOff.gameObject.SetActive(false);
+            mOn.gameObject.SetActive(true);
             tracks.enabled = true;
         }
-        if (PlayerPrefs.GetInt("sounds")==0)
+        if (PlayerPrefs.GetInt("sounds", 1)!=0)
         {
             sOff.gameObject.SetActive(false);
+            sOn.gameObject.SetActive(true);
         }
         progress.fillAmount = PlayerPrefs.GetInt("level") / 15f;
         levelcount.text = PlayerPrefs.GetInt("level") + " of 15";
         CheckGDPR();
+		if (PlayerPrefs.GetInt("RateCount") > 0 && PlayerPrefs.GetInt("sendfeedback") == 1)
+		{
+			PlayerPrefs.SetInt("RateCount", 0);
+			FeedbackShow();
+		}
     }
 
     void Update()
@@ -342,6 +343,7 @@ public class MainMenu : MonoBehaviour
         mOn.gameObject.SetActive(true);
         mOff.gameObject.SetActive(false);
         PlayerPrefs.SetInt("music", 1);
+        tracks.enabled = true;
         click.Play();
 		AitocPlugin.LogCustEvent("T_MAIN_MENU", "T_MUSIC_ON", "Main menu - Music On");
 	}
@@ -350,7 +352,7 @@ public class MainMenu : MonoBehaviour
         mOff.gameObject.SetActive(true);
         mOn.gameObject.SetActive(false);
         PlayerPrefs.SetInt("music", 0);
-        tracks.enabled = true;
+        tracks.enabled = false;
         click.Play();
 		AitocPlugin.LogCustEvent("T_MAIN_MENU", "T_MUSIC_OFF", "Main menu - Music Off");
 	}

@@ -96,6 +96,7 @@ public class Move : MonoBehaviour {
 			GetComponent<Collider2D> ().enabled = false;
 		}
 		if (other.gameObject.name == "Pins" || other.gameObject.name == "Pins(Clone)") {
+			Pins = other.gameObject;
 			timetopin = 0.5f;
 			pinattack = true;
 			zhealth -= damage;

@@ -37,7 +37,7 @@ public class Ldrboard : MonoBehaviour
             this.kills = (string[])Preferences.dt.Rows[Preferences.dt.Rows.Count - 1]["kills"];
             this.dies = (string[])Preferences.dt.Rows[Preferences.dt.Rows.Count - 1]["dies"];
             this.scores = (string[])Preferences.dt.Rows[Preferences.dt.Rows.Count - 1]["scores"];
-            this.rowscount = (this.days.Length + 3) / 4;
+            this.rowscount = this.days.Length / 4;
             this.records = new GameObject[this.rowscount];
             for (int i = 0; i < this.rowscount; i++)
             {

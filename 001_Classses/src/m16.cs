@@ -41,8 +41,11 @@ public partial class M16 : MonoBehaviour
 
     private void Update()
     {
-        float angle = Mathf.Atan((this.enemies[0].transform.position.y - this.firePoint.position.y) / (this.enemies[0].transform.position.x - this.firePoint.position.x)) * 57.29578f;
-        this.firePoint.rotation = Quaternion.Slerp(this.firePoint.rotation, Quaternion.AngleAxis(angle, Vector3.forward), 1f);
+        if (this.enemies.Length > 0)
+        {
+            float angle = Mathf.Atan((this.enemies[0].transform.position.y - this.firePoint.position.y) / (this.enemies[0].transform.position.x - this.firePoint.position.x)) * 57.29578f;
+            this.firePoint.rotation = Quaternion.Slerp(this.firePoint.rotation, Quaternion.AngleAxis(angle, Vector3.forward), 1f);
+        }
         if (Time.time >= this.timeToFire && this.clip < this.clipsize && !this.reload)
         {
             this.timeToFire = Time.time + 1f / this.fireRate;

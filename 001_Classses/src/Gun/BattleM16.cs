@@ -64,6 +64,7 @@ public partial class BattleM16 : MonoBehaviour
                     if (BE != null) BE.Bang();
                     if (BBE != null) BBE.bossdamage(damage);
                 }
+                break;
                 }
 
             clip = clip - 1;

@@ -66,6 +66,7 @@ public partial class BattleM21 : MonoBehaviour
                     if (BE != null) BE.Bang();
                     if (BBE != null) BBE.bossdamage(damage);
                 }
+                break;
             }
 
             clip = clip - 1;

@@ -63,6 +63,7 @@ public partial class BattleMP5 : MonoBehaviour
                     if (BE != null) BE.Bang();
                     if (BBE != null) BBE.bossdamage(damage);
                 }
+                break;
             }
 
             clip = clip - 1;

@@ -65,6 +65,7 @@ public partial class BattleRemington : MonoBehaviour
                     if (BE != null) BE.Bang();
                     if (BBE != null) BBE.bossdamage(damage);
                 }
+                break;
             }
 
             clip = clip - 1;

@@ -30,8 +30,8 @@ public class GunsTimer : MonoBehaviour
         if (gunsscript.time == true)
         {
             timer = timer.AddSeconds(-Math.Min(Time.deltaTime, (timer - DateTime.MinValue).TotalSeconds));
-            minutesLeft = timer.Hour;
-            secondsLeft = timer.Minute;
+            minutesLeft = timer.Minute;
+            secondsLeft = timer.Second;
             counter.text = minutesLeft.ToString("00") + ":" + secondsLeft.ToString("00");
             slider.value += Time.deltaTime;
 
@@ -49,7 +49,7 @@ public class GunsTimer : MonoBehaviour
             int woodcost = int.Parse(sql.needWood.ToString());
             int stonecost = int.Parse(sql.needStone.ToString());
 
-            if (textwood >= woodcost && textstone >= stonecost)
+            if (textbank >= 100 && textwood >= woodcost && textstone >= stonecost && gunsscript.time == false)
             {
                 textbank -= 100;
                 textwood -= woodcost;
@@ -60,7 +60,7 @@ public class GunsTimer : MonoBehaviour
                 sql.sqlc.SaveAccData("bank", textbank);
                 sql.sqlc.SaveAccData("wood", textwood);
                 sql.sqlc.SaveAccData("stone", textstone);
-                timer = timer.AddMinutes(45);
+                timer = DateTime.MinValue.AddMinutes(45);
                 gunsscript.time = true;
 
                 sql.sqlc.LoadAccData("resources", success => {

@@ -17,6 +17,8 @@ public class HelpScript : MonoBehaviour
     {
         scroll.verticalNormalizedPosition = 1f;
         pageno = 0;
+        left.interactable = false;
+        right.interactable = true;
 
         switch (pageno)
         {

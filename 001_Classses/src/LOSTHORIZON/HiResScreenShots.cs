@@ -8,7 +8,7 @@ public class HiResScreenShots : MonoBehaviour
 
     public static string ScreenShotName(int width, int height)
     {
-        return string.Format("{0}/Resources/Shots/LHsc.png", Application.persistentDataPath,
+        return string.Format("{0}/Resources/Shots/LHsc_{1}x{2}_{3}.png", Application.persistentDataPath,
                              width, height,
                              System.DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss"));
     }
