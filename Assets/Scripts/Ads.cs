@@ -53,8 +53,7 @@ public class Ads : MonoBehaviour
 
 	public bool HaveSkippable()
 	{
-		bool s = false;
-		return s;
+		return false;
 	}
 
 	public void ShowSkippable()
@@ -63,8 +62,7 @@ public class Ads : MonoBehaviour
 
 	public bool HaveReward()
 	{
-		bool s = false;
-		return s;
+		return false;
 	}
 	public void ShowReward()
 	{

@@ -49,8 +49,7 @@ public class DataLoad : MonoBehaviour
 
     public bool BrainsCount()
     {
-        bool result = false;
-        return result;
+        return false;
     }
 
     public GameObject PlayerwithDragunov;

@@ -66,7 +66,7 @@ public partial class Ithaca : MonoBehaviour
                         {
                             if (Preferences.health != 0)
                             {
-                                list.Add((int)Math.Round((double)((float)this.damage / (float)Preferences.health * 100f)));
+                                list.Add((int)Math.Round((float)this.damage / Preferences.health * 100f));
                             }
                             raycastHit2D.transform.gameObject.GetComponent<EnemyHealth>().OnHit(this.damage / this.clipsize);
                         }

@@ -41,10 +41,8 @@ public class Ldrboard : MonoBehaviour
             this.records = new GameObject[this.rowscount];
             for (int i = 0; i < this.rowscount; i++)
             {
-                this.records[i] = Instantiate<GameObject>(this.record);
-                GameObject[] array = this.records;
-                int num = i;
-                array[num].transform.GetChild(0).GetComponent<Text>().text = 1 + i * 4 + ".bp_audio";
+                this.records[i] = Instantiate(this.record);
+                this.records[i].transform.GetChild(0).GetComponent<Text>().text = 1 + i * 4 + ".bp_audio";
                 this.records[i].transform.GetChild(1).GetComponent<Text>().text = this.scores[3 + i * 4];
                 this.records[i].transform.GetChild(2).GetComponent<Text>().text = this.kills[3 + i * 4];
                 this.records[i].transform.GetChild(3).GetComponent<Text>().text = this.dies[3 + i * 4];

@@ -52,7 +52,7 @@ public partial class M16 : MonoBehaviour
             if (this.lvl > 8)
             {
                 int i = 0;
-                while (i <= Math.Round((double)this.clipsize / 10.0))
+                while (i <= Math.Round(this.clipsize / 10.0))
                 {
                     if (this.enemies.Length != 0)
                     {
@@ -68,7 +68,7 @@ public partial class M16 : MonoBehaviour
                                 {
                                     if (Preferences.health != 0)
                                     {
-                                        list.Add((int)Math.Round((double)((float)this.damage / (float)Preferences.health * 100f)));
+                                        list.Add((int)Math.Round((float)this.damage / Preferences.health * 100f));
                                     }
                                     raycastHit2D.transform.gameObject.GetComponent<EnemyHealth>().TakeDamage(this.damage);
                                 }
@@ -114,7 +114,7 @@ public partial class M16 : MonoBehaviour
                             {
                                 if (Preferences.health != 0)
                                 {
-                                    list2.Add((int)Math.Round((double)((float)this.damage / (float)Preferences.health * 100f)));
+                                    list2.Add((int)Math.Round((float)this.damage / Preferences.health * 100f));
                                  }
                                 raycastHit2D2.transform.gameObject.GetComponent<EnemyHealth>().OnHit(this.damage);
                             }

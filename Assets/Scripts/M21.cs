@@ -62,7 +62,7 @@ public partial class M21 : MonoBehaviour
                     RaycastHit2D raycastHit2D = Physics2D.Raycast(position, right, 1000f, 257);
                     if (raycastHit2D.transform.tag == "Enemy")
                     {
-                        list.Add((int)Math.Round((double)((float)this.damage / (float)Preferences.health * 100f)));
+                        list.Add((int)Math.Round((float)this.damage / Preferences.health * 100f));
                         raycastHit2D.transform.gameObject.GetComponent<EnemyHealth>().OnHit(this.damage);
                     }
                     else if (raycastHit2D.transform.tag == "Special" && raycastHit2D.transform.GetComponent<Healing>() == null)

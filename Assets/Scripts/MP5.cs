@@ -52,7 +52,7 @@ public partial class MP5 : MonoBehaviour
             if (this.lvl > 8)
             {
                 int i = 0;
-                while (i <= Math.Round((double)this.clipsize / 10.0))
+                while (i <= Math.Round(this.clipsize / 10.0))
                 {
                     if (this.enemies.Length != 0)
                     {
@@ -64,7 +64,7 @@ public partial class MP5 : MonoBehaviour
                             RaycastHit2D raycastHit2D = Physics2D.Raycast(position, right, 1000f, 257);
                             if (raycastHit2D.transform.tag == "Enemy")
                             {
-                                list.Add((int)Math.Round((double)((float)this.damage / (float)Preferences.health * 100f)));
+                                list.Add((int)Math.Round((float)this.damage / Preferences.health * 100f));
                                 raycastHit2D.transform.gameObject.GetComponent<EnemyHealth>().OnHit(this.damage);
                             }
                             else if (raycastHit2D.transform.tag == "Special" && raycastHit2D.transform.GetComponent<Healing>() == null)
@@ -106,7 +106,7 @@ public partial class MP5 : MonoBehaviour
                         {
                             if (raycastHit2D2.transform.GetComponent<EnemyHealth>() != null && raycastHit2D2.transform.GetComponent<EnemyHealth>().health > 0)
                             {
-                                list2.Add((int)Math.Round((double)((float)this.damage / (float)Preferences.health * 100f)));
+                                list2.Add((int)Math.Round((float)this.damage / Preferences.health * 100f));
                                 raycastHit2D2.transform.gameObject.GetComponent<EnemyHealth>().OnHit(this.damage);
                             }
                         }

@@ -24,7 +24,7 @@ public class MainMenu : MonoBehaviour
 	void CheckGDPR()
 	{
 		gdprPanel.SetActive(false);
-		bool questions = PlayerPrefs.GetInt("GDPRQuestions", 0) == 1 ? true : false;
+		bool questions = PlayerPrefs.GetInt("GDPRQuestions", 0) == 1;
 		if (!questions)
 		{
 			AitocManager.AppTrackingNotify((success) => { });
@@ -139,7 +139,7 @@ public class MainMenu : MonoBehaviour
 
     public void Quit()
     {
-        GameObject ad = Instantiate(adsPrefab);
+        Instantiate(adsPrefab);
         click.Play();
 		AitocPlugin.LogCustEvent("T_MAIN_MENU", "T_QUIT", "Main menu - Quit Button");
 	}
@@ -562,8 +562,8 @@ public class MainMenu : MonoBehaviour
 
 	public void OpenGDPR()
 	{
-		toggleGDPR.isOn = PlayerPrefs.GetInt("toggleGDPR", 1) == 1 ? true : false;
-		toggleCOPPA.isOn = PlayerPrefs.GetInt("ToggleCOPPA", 0) == 1 ? true : false;
+		toggleGDPR.isOn = PlayerPrefs.GetInt("toggleGDPR", 1) == 1;
+		toggleCOPPA.isOn = PlayerPrefs.GetInt("ToggleCOPPA", 0) == 1;
 		gdprPanel.SetActive(true);
 	}
 

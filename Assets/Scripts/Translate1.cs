@@ -146,7 +146,6 @@ public class Translate1 : MonoBehaviour
 
         if (File.Exists(path))
         {
-            CSVReader reader = new CSVReader();
             var data = CSVReader.Read(path);
             langdata = data[0].ToArray();
             helpdata = data[6].ToArray();
@@ -229,7 +228,6 @@ public class Translate1 : MonoBehaviour
         string path = Path.Combine(Application.streamingAssetsPath, "Data/Additional/Localization.csv");
         if (File.Exists(path))
         {
-            CSVReader reader = new CSVReader();
             var data = CSVReader.Read(path);
             langdata = data[0].ToArray();
             helpdata = data[6].ToArray();

@@ -46,8 +46,8 @@ public class GunsTimer : MonoBehaviour
             int textbank = int.Parse(sql.bank.text);
             int textwood = int.Parse(sql.wood.text);
             int textstone = int.Parse(sql.stone.text);
-            int woodcost = int.Parse(sql.needWood.ToString());
-            int stonecost = int.Parse(sql.needStone.ToString());
+            int woodcost = sql.needWood;
+            int stonecost = sql.needStone;
 
             if (textbank >= 100 && textwood >= woodcost && textstone >= stonecost && gunsscript.time == false)
             {
@@ -140,9 +140,9 @@ public class GunsTimer : MonoBehaviour
             int textwood = int.Parse(sql.wood.text);
             int textstone = int.Parse(sql.stone.text);
             int textresources = int.Parse(sql.resources);
-            int woodcost = int.Parse(sql.needWood.ToString());
-            int stonecost = int.Parse(sql.needStone.ToString());
-            int resourcescost = int.Parse(sql.needReso.ToString());
+            int woodcost = sql.needWood;
+            int stonecost = sql.needStone;
+            int resourcescost = sql.needReso;
 
             if (textbank >= 1000 && textwood >= woodcost && textstone >= stonecost && textresources >= resourcescost && sql.guntime != "null")
             {
