@@ -43,7 +43,7 @@ public partial class M16 : MonoBehaviour
     {
         if (this.enemies.Length > 0)
         {
-            float angle = Mathf.Atan((this.enemies[0].transform.position.y - this.firePoint.position.y) / (this.enemies[0].transform.position.x - this.firePoint.position.x)) * 57.29578f;
+            float angle = Mathf.Atan((this.enemies[0].transform.position.y - this.firePoint.position.y) / (this.enemies[0].transform.position.x - this.firePoint.position.x)) * Mathf.Rad2Deg;
             this.firePoint.rotation = Quaternion.Slerp(this.firePoint.rotation, Quaternion.AngleAxis(angle, Vector3.forward), 1f);
         }
         if (Time.time >= this.timeToFire && this.clip < this.clipsize && !this.reload)
