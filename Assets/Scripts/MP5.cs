@@ -96,35 +96,35 @@ public partial class MP5 : MonoBehaviour
                 this.clip += this.lvl;
                 if (this.enemies.Length > 0)
                 {
-                    List<int> list2 = new List<int>();
-                    Vector3 position2 = this.firePoint.position;
-                    Vector3 right2 = this.firePoint.right;
-                    if (Physics2D.Raycast(position2, right2, this.distance, 257))
+                    List<int> list = new List<int>();
+                    Vector3 position = this.firePoint.position;
+                    Vector3 right = this.firePoint.right;
+                    if (Physics2D.Raycast(position, right, this.distance, 257))
                     {
-                        RaycastHit2D raycastHit2D2 = Physics2D.Raycast(position2, right2, 1000f, 257);
-                        if (raycastHit2D2.transform.tag == "Enemy")
+                        RaycastHit2D raycastHit2D = Physics2D.Raycast(position, right, 1000f, 257);
+                        if (raycastHit2D.transform.tag == "Enemy")
                         {
-                            if (raycastHit2D2.transform.GetComponent<EnemyHealth>() != null && raycastHit2D2.transform.GetComponent<EnemyHealth>().health > 0)
+                            if (raycastHit2D.transform.GetComponent<EnemyHealth>() != null && raycastHit2D.transform.GetComponent<EnemyHealth>().health > 0)
                             {
-                                list2.Add((int)Math.Round((float)this.damage / Preferences.health * 100f));
-                                raycastHit2D2.transform.gameObject.GetComponent<EnemyHealth>().OnHit(this.damage);
+                                list.Add((int)Math.Round((float)this.damage / Preferences.health * 100f));
+                                raycastHit2D.transform.gameObject.GetComponent<EnemyHealth>().OnHit(this.damage);
                             }
                         }
-                        else if (raycastHit2D2.transform.tag == "Special" && raycastHit2D2.transform.GetComponent<Healing>() == null)
+                        else if (raycastHit2D.transform.tag == "Special" && raycastHit2D.transform.GetComponent<Healing>() == null)
                         {
-                            raycastHit2D2.transform.gameObject.GetComponent<Okno>().HealthOkna(this.damage);
+                            raycastHit2D.transform.gameObject.GetComponent<Okno>().HealthOkna(this.damage);
                         }
-                        Debug.DrawRay(position2, right2 * raycastHit2D2.distance, Color.yellow);
-                        this.SpawnTrail(raycastHit2D2.point);
+                        Debug.DrawRay(position, right * raycastHit2D.distance, Color.yellow);
+                        this.SpawnTrail(raycastHit2D.point);
                     }
                     else
                     {
-                        Debug.DrawRay(position2, right2 * 10000f, Color.yellow);
+                        Debug.DrawRay(position, right * 10000f, Color.yellow);
                     }
-                    if (list2.Count > 0)
+                    if (list.Count > 0)
                     {
-                        int num2 = list2.Sum() / list2.Count;
-                        Preferences.SQLResume.TempDmg += num2;
+                        int num = list.Sum() / list.Count;
+                        Preferences.SQLResume.TempDmg += num;
                         Preferences.SQLResume.TempDmgCount++;
                     }
                 }
