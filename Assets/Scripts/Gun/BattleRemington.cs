@@ -55,15 +55,15 @@ public partial class BattleRemington : MonoBehaviour
                 {
                     hitPosition = hit.point;
 
-                    BattleEnemy EH = hit.transform.GetComponent<BattleEnemy>();
-                    HpBarEnemy hb = hit.transform.GetComponent<HpBarEnemy>();
-                    BarrelEnemy BE = hit.transform.GetComponent<BarrelEnemy>();
-                    BossBattleEnemy BBE = hit.transform.GetComponent<BossBattleEnemy>();
+                    BattleEnemy battleEnemy = hit.transform.GetComponent<BattleEnemy>();
+                    HpBarEnemy hpBar = hit.transform.GetComponent<HpBarEnemy>();
+                    BarrelEnemy barrel = hit.transform.GetComponent<BarrelEnemy>();
+                    BossBattleEnemy boss = hit.transform.GetComponent<BossBattleEnemy>();
 
-                    if (EH != null) EH.Enemydamage(damage);
-                    if (hb != null) StartCoroutine(hb.DecreaseHp(damage));
-                    if (BE != null) BE.Bang();
-                    if (BBE != null) BBE.bossdamage(damage);
+                    if (battleEnemy != null) battleEnemy.Enemydamage(damage);
+                    if (hpBar != null) StartCoroutine(hpBar.DecreaseHp(damage));
+                    if (barrel != null) barrel.Bang();
+                    if (boss != null) boss.bossdamage(damage);
                 }
                 break;
             }
