@@ -50,8 +50,8 @@ public class Remington : MonoBehaviour
                     clip -= 1;
                     RaycastHit2D hitInfo = Physics2D.Raycast(firePoint.position, firePoint.right,distance);
                     Vector3 hitPosition = hitInfo.point;
-                    GameObject BulletTrail = Instantiate(BulletTrailPrefab,firePoint.position,Quaternion.identity);
-                    BulletTrail.GetComponent<global::BulletTrail>().SetTargetPosition(hitPosition);
+                    GameObject trail = Instantiate(BulletTrailPrefab,firePoint.position,Quaternion.identity);
+                    trail.GetComponent<BulletTrail>().SetTargetPosition(hitPosition);
                     if (hitInfo)
                         {
                             UnityEngine.Debug.Log(hitInfo.transform.name + " reporting in!");

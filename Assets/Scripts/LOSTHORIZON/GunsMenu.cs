@@ -47,31 +47,31 @@ public partial class GunsMenu : MonoBehaviour
         if (sql.isLoggedIn)
         {
             var cfgs = sql.sqlc.LoadAccData("cfgs") as string;
-            var cfg = cfgs.Split(',');
+            var guns = cfgs.Split(',');
             var gunsquality = sql.sqlc.LoadAccData("gunsquality") as string;
-            var gunss = gunsquality.Split(',');
+            var lvls = gunsquality.Split(',');
 
-            if (cfg[0] != "null")
+            if (guns[0] != "null")
             {
                 gunsdrop.ClearOptions();
-                gnames = new string[cfg.Length];
-                glvls = new string[cfg.Length];
-                for (int i = 0; i < cfg.Length; i++)
+                gnames = new string[guns.Length];
+                glvls = new string[guns.Length];
+                for (int i = 0; i < guns.Length; i++)
                 {
-                    gunsdrop.options.Add(new Dropdown.OptionData { text = cfg[i] + " | " + gunss[i] });
-                    if (cfg[i] == "Raptor Carbine" || cfg[i] == "Pisces Carbine")
+                    gunsdrop.options.Add(new Dropdown.OptionData { text = guns[i] + " | " + lvls[i] });
+                    if (guns[i] == "Raptor Carbine" || guns[i] == "Pisces Carbine")
                     {
-                        gunsdrop.captionImage.sprite = Resources.Load<Sprite>("Guns/" + cfg[i]);
-                        gnames[i] = cfg[i];
-                        gunsdrop.options[i].image = Resources.Load<Sprite>("Guns/" + cfg[i]);
-                        glvls[i] = gunss[i];
+                        gunsdrop.captionImage.sprite = Resources.Load<Sprite>("Guns/" + guns[i]);
+                        gnames[i] = guns[i];
+                        gunsdrop.options[i].image = Resources.Load<Sprite>("Guns/" + guns[i]);
+                        glvls[i] = lvls[i];
                     }
                     else
                     {
                         gunsdrop.captionImage.sprite = Resources.Load<Sprite>("Guns/AC-19");
-                        gnames[i] = cfg[i];
+                        gnames[i] = guns[i];
                         gunsdrop.options[i].image = Resources.Load<Sprite>("Guns/AC-19");
-                        glvls[i] = gunss[i];
+                        glvls[i] = lvls[i];
                     }
                 }
 
