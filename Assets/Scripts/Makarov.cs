@@ -20,16 +20,16 @@ public partial class Makarov : MonoBehaviour
     {
         firePoint = transform.Find("FirePoint");
         ShotSound = firePoint.GetComponent<AudioSource>();//the sound object will be passed to this variable for use
-        if (ShotSound == null)//if a file is not sifted threw
+        if (ShotSound == null)//if there is no sound
             Debug.LogError("No Sound");
-        if (firePoint == null)//if bullet no descover
+        if (firePoint == null)//if there is no fire point
             Debug.LogError("No Fire Pounds");
-        clip = clipsize;//take the amount of ammo with the cartridges
+        clip = clipsize;//start with a full clip
     }
 
     void Update()//every frame
     {
-        var axis = Input.GetAxis("Fire1");// we hang on the variable of the movement of a stick of the game console
+        var axis = Input.GetAxis("Fire1");//the fire axis of the gamepad's stick
         if (axis != 0 && Input.GetButtonDown("Fire1"))
         {
             if (reload == false)//if we have not reloaded for shooting
@@ -41,11 +41,11 @@ public partial class Makarov : MonoBehaviour
                     {
                         timeToFire = Time.time + 1 / fireRate;//we calculate the time for a new shot
                         Shoot(); //produce 1 shot
-                        clip--;//from the shirt we take ammunition
+                        clip--;//spend a round
                     }
-                    if (clip == 0)//if it is over we charge
+                    if (clip == 0)//reload when the clip is empty
                     {
-                        ReloadGun(); //call the either gun function
+                        ReloadGun(); //start reloading
                     }
                 }
 
@@ -53,9 +53,9 @@ public partial class Makarov : MonoBehaviour
         }
     }
 
-    private void ReloadGun()//either gun function
+    private void ReloadGun()//start reloading
     {
-        reload = true;//we set the value of the re-charge variable to true
-        Invoke("Reload", 2f);//after 2 seconds we call the charging function
+        reload = true;//the gun is reloading
+        Invoke("Reload", 2f);//refill the clip after 2 seconds
     }
 }

@@ -147,13 +147,13 @@ public class Move : MonoBehaviour {
 			Instantiate (StoneParticle, gameObject.transform.position, Quaternion.identity);
 			PlayerPrefs.SetInt ("stone", PlayerPrefs.GetInt ("stone") + loot);
 		}
-		BulletsCount.text = PlayerPrefs.GetInt ("bullets").ToString ();;
-		FoodCount.text = PlayerPrefs.GetInt ("food").ToString ();;
-		WaterCount.text = PlayerPrefs.GetInt ("water").ToString ();;
-		MedCount.text = PlayerPrefs.GetInt ("med").ToString ();;
-		MetalCount.text = PlayerPrefs.GetInt ("metal").ToString ();;
-		WoodCount.text = PlayerPrefs.GetInt ("wood").ToString ();;
-		StoneCount.text = PlayerPrefs.GetInt ("stone").ToString ();;
+		BulletsCount.text = PlayerPrefs.GetInt ("bullets").ToString ();
+		FoodCount.text = PlayerPrefs.GetInt ("food").ToString ();
+		WaterCount.text = PlayerPrefs.GetInt ("water").ToString ();
+		MedCount.text = PlayerPrefs.GetInt ("med").ToString ();
+		MetalCount.text = PlayerPrefs.GetInt ("metal").ToString ();
+		WoodCount.text = PlayerPrefs.GetInt ("wood").ToString ();
+		StoneCount.text = PlayerPrefs.GetInt ("stone").ToString ();
 		Destroy (gameObject);
 	}
 }
