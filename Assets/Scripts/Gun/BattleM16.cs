@@ -33,7 +33,7 @@ public partial class BattleM16 : MonoBehaviour
     {
         if (Input.touchCount > 0
         && Input.GetTouch(0).phase == TouchPhase.Began
-        && clip > 1 && reload == false)
+        && clip > 0 && reload == false)
         {
             if (ShotSound != null) ShotSound.Play();
 
@@ -43,7 +43,7 @@ public partial class BattleM16 : MonoBehaviour
                 return;
             }
 
-            Vector3 hitPosition = transform.forward * 50;
+            Vector3 hitPosition = firePoint.position + firePoint.forward * 50;
 
             foreach (GameObject enemy in enemies)
             {
@@ -68,7 +68,7 @@ public partial class BattleM16 : MonoBehaviour
                 }
 
             clip = clip - 1;
-            StartCoroutine(SpawnTrail(transform.position));
+            StartCoroutine(SpawnTrail(hitPosition));
         }
     }
 

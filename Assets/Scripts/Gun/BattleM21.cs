@@ -35,7 +35,7 @@ public partial class BattleM21 : MonoBehaviour
     {
         if (Input.touchCount > 0
         && Input.GetTouch(0).phase == TouchPhase.Began
-        && clip > 1 && reload == false)
+        && clip > 0 && reload == false)
         {
             if (ShotSound != null) ShotSound.Play();
 
@@ -45,7 +45,7 @@ public partial class BattleM21 : MonoBehaviour
                 return;
             }
 
-            Vector3 hitPosition = transform.forward * 50;
+            Vector3 hitPosition = firePoint.position + firePoint.forward * 50;
 
             foreach (GameObject enemy in enemies)
             {
@@ -70,7 +70,7 @@ public partial class BattleM21 : MonoBehaviour
             }
 
             clip = clip - 1;
-            StartCoroutine(SpawnTrail(transform.position));
+            StartCoroutine(SpawnTrail(hitPosition));
         }
     }
 

@@ -32,7 +32,7 @@ public partial class BattleMakarov : MonoBehaviour
     {
         if (Input.touchCount > 0
         && Input.GetTouch(0).phase == TouchPhase.Began
-        && clip > 1 && reload == false)
+        && clip > 0 && reload == false)
         {
             if (ShotSound != null) ShotSound.Play();
 
@@ -42,7 +42,7 @@ public partial class BattleMakarov : MonoBehaviour
                 return;
             }
 
-            Vector3 hitPosition = transform.forward * 50;
+            Vector3 hitPosition = firePoint.position + firePoint.forward * 50;
 
             foreach (GameObject enemy in enemies)
             {
@@ -67,7 +67,7 @@ public partial class BattleMakarov : MonoBehaviour
             }
 
             clip = clip - 1;
-            StartCoroutine(SpawnTrail(transform.position));
+            StartCoroutine(SpawnTrail(hitPosition));
         }
     }
 

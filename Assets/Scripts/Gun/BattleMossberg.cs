@@ -34,7 +34,7 @@ public partial class BattleMossberg : MonoBehaviour
     {
         if (Input.touchCount > 0
         && Input.GetTouch(0).phase == TouchPhase.Began
-        && clip > 1 && reload == false)
+        && clip > 0 && reload == false)
         {
             if (ShotSound != null) ShotSound.Play();
 
@@ -44,7 +44,7 @@ public partial class BattleMossberg : MonoBehaviour
                 return;
             }
 
-            Vector3 hitPosition = transform.forward * 50;
+            Vector3 hitPosition = firePoint.position + firePoint.forward * 50;
 
             foreach (GameObject enemy in enemies)
             {
@@ -69,7 +69,7 @@ public partial class BattleMossberg : MonoBehaviour
             }
 
             clip = clip - 1;
-            StartCoroutine(SpawnTrail(transform.position));
+            StartCoroutine(SpawnTrail(hitPosition));
         }
     }
 

@@ -34,7 +34,7 @@ public partial class BattleRemington : MonoBehaviour
     {
         if (Input.touchCount > 0
         && Input.GetTouch(0).phase == TouchPhase.Began
-        && clip > 1 && reload == false)
+        && clip > 0 && reload == false)
         {
             if (ShotSound != null) ShotSound.Play();
 
@@ -44,7 +44,7 @@ public partial class BattleRemington : MonoBehaviour
                 return;
             }
 
-            Vector3 hitPosition = transform.forward * 50; // Mặc định nếu không có mục tiêu
+            Vector3 hitPosition = firePoint.position + firePoint.forward * 50; // Mặc định nếu không có mục tiêu
 
             foreach (GameObject enemy in enemies)
             {
@@ -69,7 +69,7 @@ public partial class BattleRemington : MonoBehaviour
             }
 
             clip = clip - 1;
-            StartCoroutine(SpawnTrail(transform.position));
+            StartCoroutine(SpawnTrail(hitPosition));
         }
     }
 
