@@ -22,7 +22,7 @@ public partial class Mossberg : MonoBehaviour
     void Start()
     {
         firePoint = transform.Find("FirePoint");
-        ShotSound = firePoint.GetComponent<AudioSource>();//the sound object will be passed to this variable for use
+        ShotSound = firePoint != null ? firePoint.GetComponent<AudioSource>() : null;//the sound object will be passed to this variable for use
         if (ShotSound == null)//if there is no sound
             Debug.LogError("No Sound");
         if (firePoint == null)//if there is no fire point
