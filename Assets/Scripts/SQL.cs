@@ -98,7 +98,7 @@ public class SQL : MonoBehaviour
     }
     public string Request(string table, string field)
     {
-        MySqlConnection connection = new MySqlConnection(connstring);
+        using MySqlConnection connection = new MySqlConnection(connstring);
         connection.Open();
         string query = "SELECT " + field + " FROM " + table;
         MySqlCommand command = new MySqlCommand(query, connection);
@@ -111,7 +111,7 @@ public class SQL : MonoBehaviour
     }
     public void UpdateDB(string table, string field, string data)
     {
-        MySqlConnection connection = new MySqlConnection(connstring);
+        using MySqlConnection connection = new MySqlConnection(connstring);
         connection.Open();
         string query = "UPDATE " + table + " SET " + field + "=@data";
         MySqlCommand command = new MySqlCommand(query, connection);
@@ -122,7 +122,7 @@ public class SQL : MonoBehaviour
     }
     public void NonQuery(string query)
     {
-        MySqlConnection connection = new MySqlConnection(connstring);
+        using MySqlConnection connection = new MySqlConnection(connstring);
         connection.Open();
         MySqlCommand command = new MySqlCommand(query, connection);
         command.ExecuteNonQuery();
@@ -132,7 +132,7 @@ public class SQL : MonoBehaviour
     public string[] Query(string query, int size)
     {
         string[] outputres = new string[size];
-        MySqlConnection connection = new MySqlConnection(connstring);
+        using MySqlConnection connection = new MySqlConnection(connstring);
         connection.Open();
         MySqlCommand command = new MySqlCommand(query, connection);
         MySqlDataReader reader = command.ExecuteReader();
@@ -147,7 +147,7 @@ public class SQL : MonoBehaviour
     public string[] MassQuery(string query, int size)
     {
         string[] outputres = new string[size];
-        MySqlConnection connection = new MySqlConnection(connstring);
+        using MySqlConnection connection = new MySqlConnection(connstring);
         connection.Open();
         MySqlCommand command = new MySqlCommand(query, connection);
         MySqlDataReader reader = command.ExecuteReader();
