@@ -30,6 +30,7 @@ public class HiResScreenShots : MonoBehaviour
             RenderTexture.active = null;
             Destroy(rt);
             byte[] bytes = screenShot.EncodeToPNG();
+            Destroy(screenShot);
             string filename = ScreenShotName(resWidth, resHeight);
             System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filename));
             System.IO.File.WriteAllBytes(filename, bytes);

@@ -129,6 +129,11 @@ public partial class Translate3 : MonoBehaviour
         quitinfo.text = langdata[42];
 
         newsurvtitle.text = langdata[43];
+        gotitle.text = langdata[44];
+        highscore.text = langdata[45];
+        goinfo.text = langdata[46];
+        goshare.text = langdata[47];
+        gomm.text = langdata[48];
     }
 
     public void ChangeLang() {
