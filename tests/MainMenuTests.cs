@@ -71,7 +71,7 @@ public class MainMenuTests : GameTest
         (System.Action press, string shown)[] steps =
         {
             (menu.Settings, "settings"), (menu.BillingOpen, "billingcanv"), (menu.BillingClose, "settings"),
-            (() => menu.WarningOpen("Careful"), "warningcanv"), (menu.WarningClose, "settings"),
+            (() => menu.WarningOpen("Careful"), "warningcanv"), (menu.WarningClose, "main"),
             (menu.HelpOpen, "help"), (menu.HelpClose, "main"), (menu.LdrBoard, "leaders"), (menu.LdrNo, "main"),
             (menu.FeedbackShow, "feedcanv"), (menu.FeedbackNotNow, "main"),
             (menu.LevelHelpOpen, "levelhelpcanv"), (menu.LevelHelpClose, "main"),

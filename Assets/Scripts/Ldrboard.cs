@@ -72,5 +72,6 @@ public class Ldrboard : MonoBehaviour
             Destroy(this.records[i]);
         }
         this.records = null;
+        this.rowscount = 0;
     }
 }

@@ -471,7 +471,7 @@ public class MainMenu : MonoBehaviour
     public void WarningClose()
     {
         warningcanv.gameObject.SetActive(false);
-        settings.gameObject.SetActive(true);
+        main.gameObject.SetActive(true);
         click.Play();
     }
     public void BillingOpen()
